@@ -34,15 +34,14 @@ public class randomCoin: MonoBehaviour {
 
             if(xChanger == 0)
             {
-                // Integer Random.Range excludes its upper bound, so coins needs at least four
-                // entries or indexing throws.
-                coinNo = Random.Range(0, 4); //randomly choose an index (0, 1, 2 or 3) to pick a coin
+                // Integer Random.Range excludes its upper bound, so any index of coins can be picked.
+                coinNo = Random.Range(0, coins.Length); //randomly choose an index to pick a coin
                 coinPosition = new Vector3(position_left, coins[coinNo].transform.position.y, transform.position.z);    //keep the coin's own height, only the x position changes
                 Instantiate(coins[coinNo], coinPosition, transform.rotation);
             }
             else
             {
-                coinNo = Random.Range(0, 4); //randomly choose an index (0, 1, 2 or 3) to pick a coin
+                coinNo = Random.Range(0, coins.Length); //randomly choose an index to pick a coin
                 coinPosition = new Vector3(position_right, coins[coinNo].transform.position.y, transform.position.z);    //keep the coin's own height, only the x position changes
                 Instantiate(coins[coinNo], coinPosition, transform.rotation);
             }
